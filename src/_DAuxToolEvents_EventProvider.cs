@@ -30,5 +30,14 @@ namespace AUXTOOLLib
       this.Finalize();
       GC.SuppressFinalize(this);
     }
+
+    public void Finalize()
+    {
+      if (this.m_ConnectionPoint == null)
+        return;
+      foreach (_DAuxToolEvents_SinkHelper sinkHelper in this.m_aEventSinkHelpers)
+        this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+      System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+    }
   }
 }
