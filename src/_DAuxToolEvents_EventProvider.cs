@@ -18,11 +18,11 @@ namespace AUXTOOLLib
       this.m_aEventSinkHelpers = new System.Collections.ArrayList();
     }
 
-    public _DAuxToolEvents_EventProvider(object RCWIferforConnectionPointContainer)
+    public _DAuxToolEvents_EventProvider(object RCWForConnectionPointContainer)
     {
       // Throws InvalidCastException unless the object implements IConnectionPointContainer. Init
       // is not called here, so the connection point and sink list stay null until it runs.
-      this.m_ConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)RCWIferforConnectionPointContainer;
+      this.m_ConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)RCWForConnectionPointContainer;
     }
 
     public void Dispose()
