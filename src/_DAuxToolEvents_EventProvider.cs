@@ -14,7 +14,7 @@ namespace AUXTOOLLib
       Guid pguidKey = new Guid(new byte[] { 226, 32, 29, 9, 252, 89, 209, 74, 171, 237, 88, 250, 130, 151, 126, 225 });
       // A failing lookup throws, leaving the connection point and sink list unset.
       this.m_ConnectionPointContainer.FindConnectionPoint(ref pguidKey, out pCP);
-      this.m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)pCP;
+      this.m_ConnectionPoint = pCP;
       this.m_aEventSinkHelpers = new System.Collections.ArrayList();
     }
 
